@@ -32,15 +32,13 @@ public class Task : MonoBehaviour
         //关卡数
         Title_shader.text = Common.Cur_Lv.ToString();
         Title_text.text = Common.Cur_Lv.ToString();
-        Star.gameObject.SetActive(false);
+        Star.gameObject.SetActive(true);
         //得到关卡获得星星评分
         int num = Common.Get_Level_Star_Num(Common.Cur_Lv - 1);
-        // Only turns stars on; stars lit on an earlier open stay lit when a level with fewer stars
-        // is shown.
-        for (int i = 0; i < num; i++)
+        for (int i = 0; i < Star.childCount; i++)
         {
 
-            Star.GetChild(i).GetChild(0).gameObject.SetActive(true);
+            Star.GetChild(i).GetChild(0).gameObject.SetActive(i < num);
         }
 
     }
