@@ -70,17 +70,24 @@ namespace UnityEngine
                     Enable(go);
                 }
             }
-            foreach (string method in new[] { "Start", "Update" })
+            foreach (GameObject go in objects.ToArray())
             {
-                foreach (GameObject go in objects.ToArray())
+                foreach (Component component in go.components.ToArray())
                 {
-                    foreach (Component component in go.components.ToArray())
+                    if (go.activeInHierarchy && !component.started)
                     {
-                        if (go.activeInHierarchy && component.started == (method == "Update"))
-                        {
-                            component.started = true;
-                            Send(component, method);
-                        }
+                        component.started = true;
+                        Send(component, "Start");
+                    }
+                }
+            }
+            foreach (GameObject go in objects.ToArray())
+            {
+                foreach (Component component in go.components.ToArray())
+                {
+                    if (go.activeInHierarchy && component.started)
+                    {
+                        Send(component, "Update");
                     }
                 }
             }
