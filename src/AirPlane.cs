@@ -45,7 +45,7 @@ public class AirPlane : MonoBehaviour
 
     void Start()
     {
-        propeller.PropellerRotateSpeeed = propeller_speed;
+        propeller.PropellerRotateSpeed = propeller_speed;
     }
 
     void OnTriggerEnter(Collider other)

@@ -15,19 +15,19 @@ public class Propeller : MonoBehaviour
     /// <summary>
     /// Starts at zero, so the rotors stay still until a speed is set.
     /// </summary>
-    float propeller_rotate_speeed;
-    public float PropellerRotateSpeeed
+    float propeller_rotate_speed;
+    public float PropellerRotateSpeed
     {
         set
         {
-            propeller_rotate_speeed = value;
+            propeller_rotate_speed = value;
         }
     }
     void Update()
     {
         // Degrees turned this frame per axis are speed times the axis weight; with the default
         // (0,1,0) the first rotor spins only about its local Y.
-        propeller_1.Rotate(Time.deltaTime* propeller_rotate_speeed* propeller_rotation_dir_1.x, Time.deltaTime * propeller_rotate_speeed * propeller_rotation_dir_1.y, Time.deltaTime * propeller_rotate_speeed * propeller_rotation_dir_1.z);
-        propeller_2.Rotate(Time.deltaTime * propeller_rotate_speeed * propeller_rotation_dir_2.x, Time.deltaTime * propeller_rotate_speeed * propeller_rotation_dir_2.y, Time.deltaTime * propeller_rotate_speeed * propeller_rotation_dir_2.z);
+        propeller_1.Rotate(Time.deltaTime* propeller_rotate_speed* propeller_rotation_dir_1.x, Time.deltaTime * propeller_rotate_speed * propeller_rotation_dir_1.y, Time.deltaTime * propeller_rotate_speed * propeller_rotation_dir_1.z);
+        propeller_2.Rotate(Time.deltaTime * propeller_rotate_speed * propeller_rotation_dir_2.x, Time.deltaTime * propeller_rotate_speed * propeller_rotation_dir_2.y, Time.deltaTime * propeller_rotate_speed * propeller_rotation_dir_2.z);
     }
 }
