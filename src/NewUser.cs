@@ -58,7 +58,7 @@ public class NewUser : MonoBehaviour
       vertical_ui.gameObject.SetActive(false);
       move_ui.gameObject.SetActive(false);
       tips.rectTransform.parent.gameObject.SetActive(true);
-      // Shows the first hint at once, then one step every 5 seconds; the full 7 hints take 30
+      // Shows the first hint at once, then one step every 5 seconds; the 7 hints take 35
       // seconds before the checkpoint appears.
       InvokeRepeating("ChangeTips_Text",0,5);
     }
